@@ -609,13 +609,12 @@ namespace SoundDetector
             this.cmbRate.FormattingEnabled = true;
             this.cmbRate.Items.AddRange(new object[] {
             "8000",
-            "12050",
+            "12000",
             "16000",
             "24000",
             "32000",
             "44100",
-            "48000",
-            ""});
+            "48000"});
             this.cmbRate.Location = new System.Drawing.Point(178, 438);
             this.cmbRate.Name = "cmbRate";
             this.cmbRate.Size = new System.Drawing.Size(94, 22);

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using NAudio.Wave;
+using Xunit;
+
+namespace SoundDetector.Tests
+{
+    public class RecordingTests
+    {
+        /// <summary>Each MPEG audio frame's (bitrate, sample rate), walking the file frame by frame.</summary>
+        private static List<(int kbps, int rate)> Frames(string mp3)
+        {
+            byte[] data = File.ReadAllBytes(mp3);
+            var frames = new List<(int, int)>();
+            for (int i = 0; i + 4 <= data.Length && data[i] == 0xFF && (data[i + 1] & 0xE0) == 0xE0;)
+            {
+                int version = (data[i + 1] >> 3) & 3; // 3 MPEG-1, 2 MPEG-2, 0 MPEG-2.5
+                int kbps = (version == 3 ? new[] { 0, 32, 40, 48, 56, 64, 80, 96, 112, 128, 160, 192, 224, 256, 320 }
+                    : new[] { 0, 8, 16, 24, 32, 40, 48, 56, 64, 80, 96, 112, 128, 144, 160 })[data[i + 2] >> 4];
+                int rate = new[] { 44100, 48000, 32000 }[(data[i + 2] >> 2) & 3] / (version == 3 ? 1 : version == 2 ? 2 : 4);
+                frames.Add((kbps, rate));
+                i += (version == 3 ? 144000 : 72000) * kbps / rate + ((data[i + 2] >> 1) & 1);
+            }
+            return frames;
+        }
+
+        private static void Record(FormHost host, int milliseconds)
+        {
+            host.Click("button1_Click");
+            Thread.Sleep(milliseconds);
+            host.Click("button2_Click");
+            host.WaitFor(() => host.Saved().Length == 1);
+        }
+
+        [Fact]
+        public void Mp3IsSavedAtTheChosenBitrateAndRate()
+        {
+            using (var host = new FormHost())
+            {
+                host.PlaySound((3, 0.5f));
+                Assert.Equal(new[] { "8000", "12000", "16000", "24000", "32000", "44100", "48000" }, host.Run(() => host.Control<ComboBox>("cmbRate").Items.Cast<string>().ToArray()));
+                host.Run(() => { host.Control<ComboBox>("cmbBitrate").Text = "64"; host.Control<ComboBox>("cmbRate").Text = "12000"; });
+                Record(host, 1500);
+                string mp3 = host.Saved()[0];
+                Assert.Matches(@"\d{8}-\d{6}\.mp3$", mp3);
+                Assert.Equal(Directory.GetFiles(host.Output), new[] { mp3 });
+                Assert.Equal("Saved to: " + host.Output + "\\" + Path.GetFileName(mp3), host.Run(() => host.Control<Label>("lblInfo").Text));
+                var frames = Frames(mp3);
+                Assert.All(frames, frame => Assert.Equal((64, 12000), frame));
+                double seconds = frames.Count * 576.0 / 12000;
+                Assert.InRange(seconds, 1.2, 2.2);
+            }
+        }
+    }
+}
