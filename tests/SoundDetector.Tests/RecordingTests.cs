@@ -57,5 +57,77 @@ namespace SoundDetector.Tests
                 Assert.InRange(seconds, 1.2, 2.2);
             }
         }
+
+        [Fact]
+        public void WavHoldsTheSourceSamples()
+        {
+            using (var host = new FormHost())
+            {
+                string source = host.PlaySound((3, 0.5f));
+                host.Run(() => host.Control<RadioButton>("rdWAV").Checked = true);
+                Record(host, 1000);
+                using (var saved = new AudioFileReader(host.Saved()[0]))
+                using (var played = new AudioFileReader(source))
+                {
+                    Assert.Equal(WaveFormat.CreateIeeeFloatWaveFormat(44100, 2), saved.WaveFormat);
+                    Assert.InRange(saved.TotalTime.TotalSeconds, 0.8, 1.6);
+                    float[] expected = new float[44100], actual = new float[44100];
+                    played.Read(expected, 0, expected.Length);
+                    saved.Read(actual, 0, actual.Length);
+                    Assert.Equal(expected, actual);
+                }
+            }
+        }
+
+        [Fact]
+        public void WaveformAndPeakShowWhileRecording()
+        {
+            using (var host = new FormHost())
+            {
+                host.PlaySound((3, 0.25f));
+                host.Click("button1_Click");
+                host.WaitFor(() => host.Control<Label>("lblInfo").Text.Contains("Peak"));
+                string[] info = host.Run(() => host.Control<Label>("lblInfo").Text).Split(new[] { "\n(Peak: ", ")" }, StringSplitOptions.None);
+                Assert.Equal("Recording...", info[0]);
+                Assert.InRange(double.Parse(info[1], System.Globalization.CultureInfo.InvariantCulture), 0.2499, 0.25);
+                Bitmap wave = host.Run(() => new Bitmap(host.Control<PictureBox>("picWave").Image));
+                Assert.True(host.Run(() => host.Control<PictureBox>("picWave").Visible));
+                Assert.Equal(Color.FromArgb(255, 0, 0, 0), wave.GetPixel(1, 5));
+                Assert.NotEqual(Color.FromArgb(255, 0, 0, 0), wave.GetPixel(1, 42));
+                host.Click("button2_Click");
+                host.WaitFor(() => host.Saved().Length == 1);
+            }
+        }
+
+        [Fact]
+        public void ProgramVolumeIsShownAndSetPerSession()
+        {
+            Process sleeper = Process.Start("sleep", "30");
+            Environment.SetEnvironmentVariable("AUDIO_SESSION_PIDS", Process.GetCurrentProcess().Id + "," + sleeper.Id);
+            try
+            {
+                using (var host = new FormHost())
+                {
+                    ComboBox sessions = host.Control<ComboBox>("comboBox1");
+                    TrackBar slider = host.Control<TrackBar>("trackBar1");
+                    Assert.Equal(new[] { Process.GetCurrentProcess().Id.ToString(), sleeper.Id.ToString() }, host.Run(() => sessions.Items.Cast<string>().ToArray()));
+                    host.Run(() => sessions.SelectedIndex = 1);
+                    Assert.Equal(100, host.Run(() => slider.Value));
+                    Assert.EndsWith("sleep", host.Run(() => host.Control<Label>("label1").Text));
+                    host.Run(() => slider.Value = 57);
+                    host.Call("trackBar1_Scroll_1", slider, EventArgs.Empty);
+                    Assert.Equal("0.6 | 57 | 0.6", host.Run(() => host.Control<Label>("lblVolume").Text));
+                    host.Click("cmdRefresh_Click");
+                    Assert.Equal(2, host.Run(() => sessions.Items.Count));
+                    host.Run(() => sessions.SelectedIndex = 1);
+                    Assert.Equal(60, host.Run(() => slider.Value));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AUDIO_SESSION_PIDS", null);
+                sleeper.Kill();
+            }
+        }
     }
 }
