@@ -22,13 +22,14 @@ namespace SoundDetector.Tests
         private static readonly Dictionary<FieldInfo, object> firstStatics = typeof(Form1).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
             .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
 
-        public readonly string Settings = NewFolder();
+        public readonly string Settings;
         public readonly string Output = NewFolder() + "/";
         public Form1 Form;
 
         /// <summary>prepare writes settings files before the form starts.</summary>
-        public FormHost(Action<string> prepare = null, bool waitForSettings = true)
+        public FormHost(Action<string> prepare = null, bool waitForSettings = true, string settings = null)
         {
+            Settings = settings ?? NewFolder();
             StartUiThread();
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Settings);
             prepare?.Invoke(Settings);
@@ -134,7 +135,7 @@ namespace SoundDetector.Tests
         }
 
         /// <summary>Waits for a window other than the form, presses its button, and gives its text.</summary>
-        public string Answer(string button = null)
+        public string Answer(string button = null, Action<Form> choose = null)
         {
             Form window = null;
             WaitFor(() => (window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible)) != null);
@@ -143,13 +144,14 @@ namespace SoundDetector.Tests
                 // Mono's message box draws its text itself and keeps it in msgbox_text.
                 object message = window.GetType().GetField("msgbox_text", Members)?.GetValue(window);
                 string text = window.Text + "|" + message + "|" + string.Join("|", All(window).Select(c => c.Text));
+                choose?.Invoke(window);
                 Button chosen = All(window).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
                 if (chosen != null) chosen.PerformClick(); else window.Close();
                 return text;
             });
         }
 
-        private static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        public static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         public void Dispose()
         {
