@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using NAudio.Wave;
 using Xunit;
 
 namespace SoundDetector.Tests
@@ -67,10 +66,7 @@ namespace SoundDetector.Tests
                 long length = new FileInfo(recording).Length;
                 Thread.Sleep(500);
                 Assert.Equal(length, new FileInfo(recording).Length);
-                using (var reader = new AudioFileReader(recording))
-                {
-                    Assert.InRange(reader.TotalTime.TotalSeconds, 0.8, 1.6);
-                }
+                Assert.InRange(FormHost.Seconds(recording), 0.8, 1.6);
             }
         }
     }

@@ -120,6 +120,16 @@ namespace SoundDetector.Tests
 
         public T Control<T>(string name) => (T)typeof(Form1).GetField(name, Members).GetValue(Form);
 
+        public static T Static<T>(string name) => (T)typeof(Form1).GetField(name).GetValue(null);
+
+        public static double Seconds(string recording)
+        {
+            using (var reader = new NAudio.Wave.AudioFileReader(recording))
+            {
+                return reader.TotalTime.TotalSeconds;
+            }
+        }
+
         public object Call(string method, params object[] arguments) => Run(() => typeof(Form1).GetMethod(method, Members).Invoke(Form, arguments));
 
         public void Click(string handler) => Call(handler, Form, EventArgs.Empty);

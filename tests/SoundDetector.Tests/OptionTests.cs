@@ -3,21 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using NAudio.Wave;
 using Xunit;
 
 namespace SoundDetector.Tests
 {
     public class OptionTests
     {
-        private static double Seconds(string file)
-        {
-            using (var reader = new AudioFileReader(file))
-            {
-                return reader.TotalTime.TotalSeconds;
-            }
-        }
-
         [Fact]
         public void AutoStartLeavesOutSilentBuffers()
         {
@@ -29,7 +20,7 @@ namespace SoundDetector.Tests
                 Thread.Sleep(3000);
                 host.Click("button2_Click");
                 host.WaitFor(() => host.Saved().Length == 1);
-                Assert.InRange(Seconds(host.Saved()[0]), 0.9, 1.1);
+                Assert.InRange(FormHost.Seconds(host.Saved()[0]), 0.9, 1.1);
             }
         }
 
@@ -51,7 +42,7 @@ namespace SoundDetector.Tests
                 host.WaitFor(() => host.Saved().Length == 1, 8);
                 Assert.True(host.Run(() => host.Control<Button>("button1").Visible));
                 // One second of silence before the sound is not counted; two ticks after it stop.
-                Assert.InRange(Seconds(host.Saved()[0]), 3.5, 5.2);
+                Assert.InRange(FormHost.Seconds(host.Saved()[0]), 3.5, 5.2);
             }
         }
 
@@ -85,13 +76,13 @@ namespace SoundDetector.Tests
                 {
                     host.Run(() => seconds.Text = rule.Item1);
                     Assert.Equal(rule.Item2, host.Run(() => seconds.Text));
-                    Assert.Equal(int.Parse(rule.Item2), (int)typeof(Form1).GetField("afterSilence").GetValue(null));
+                    Assert.Equal(int.Parse(rule.Item2), FormHost.Static<int>("afterSilence"));
                 }
                 foreach (var rule in new[] { ("0.2a", "0.2"), ("0.9", "0.5"), ("", "0"), ("1.2.", "0") })
                 {
                     host.Run(() => volume.Text = rule.Item1);
                     Assert.Equal(rule.Item2, host.Run(() => volume.Text));
-                    Assert.Equal(float.Parse(rule.Item2, System.Globalization.CultureInfo.InvariantCulture), (float)typeof(Form1).GetField("silenceVol").GetValue(null));
+                    Assert.Equal(float.Parse(rule.Item2, System.Globalization.CultureInfo.InvariantCulture), FormHost.Static<float>("silenceVol"));
                 }
                 CheckBox autoStop = host.Control<CheckBox>("chkAutoStop"), loop = host.Control<CheckBox>("chkLoop");
                 host.Run(() => loop.Checked = true);

@@ -21,7 +21,7 @@ namespace SoundDetector.Tests
         {
             using (var host = new FormHost(Days(0, 4)))
             {
-                Assert.False(host.Run(() => host.Control<Label>("lblUpgrade").Visible && (bool)typeof(Form1).GetField("nag").GetValue(null)));
+                Assert.False(FormHost.Static<bool>("nag"));
             }
             using (var host = new FormHost(Days(-1, 3, "WRONG-CODE"), waitForSettings: false))
             {
