@@ -102,15 +102,15 @@ namespace SoundDetector.Tests
         [Fact]
         public void ProgramVolumeIsShownAndSetPerSession()
         {
-            Process sleeper = Process.Start("sleep", "30");
-            Environment.SetEnvironmentVariable("AUDIO_SESSION_PIDS", Process.GetCurrentProcess().Id + "," + sleeper.Id);
+            Process[] sleepers = { Process.Start("sleep", "30"), Process.Start("sleep", "30") };
+            Environment.SetEnvironmentVariable("AUDIO_SESSION_PIDS", sleepers[0].Id + "," + sleepers[1].Id);
             try
             {
                 using (var host = new FormHost())
                 {
                     ComboBox sessions = host.Control<ComboBox>("comboBox1");
                     TrackBar slider = host.Control<TrackBar>("trackBar1");
-                    Assert.Equal(new[] { Process.GetCurrentProcess().Id.ToString(), sleeper.Id.ToString() }, host.Run(() => sessions.Items.Cast<string>().ToArray()));
+                    Assert.Equal(sleepers.Select(sleeper => sleeper.Id.ToString()), host.Run(() => sessions.Items.Cast<string>().ToArray()));
                     host.Run(() => sessions.SelectedIndex = 1);
                     Assert.Equal(100, host.Run(() => slider.Value));
                     Assert.EndsWith("sleep", host.Run(() => host.Control<Label>("label1").Text));
@@ -126,7 +126,7 @@ namespace SoundDetector.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("AUDIO_SESSION_PIDS", null);
-                sleeper.Kill();
+                Array.ForEach(sleepers, sleeper => sleeper.Kill());
             }
         }
     }
