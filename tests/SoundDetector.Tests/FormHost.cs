@@ -19,9 +19,11 @@ namespace SoundDetector.Tests
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         private static SynchronizationContext ui;
+        private static Form guard;
         private static readonly Dictionary<FieldInfo, object> firstStatics = typeof(Form1).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
             .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
 
+        public static bool ExitRequested;
         public readonly string Settings;
         public readonly string Output = NewFolder() + "/";
         public Form1 Form;
@@ -31,6 +33,7 @@ namespace SoundDetector.Tests
         {
             Settings = settings ?? NewFolder();
             StartUiThread();
+            ExitRequested = false;
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Settings);
             prepare?.Invoke(Settings);
             foreach (var field in firstStatics)
@@ -87,13 +90,14 @@ namespace SoundDetector.Tests
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
-                new Control().CreateControl();
+                // A hidden form that turns down Application.Exit, so that the UI thread outlives the
+                // close-day path; it records that the program asked to exit.
+                guard = new Form { ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-100, -100), Size = new System.Drawing.Size(1, 1) };
+                guard.FormClosing += (sender, e) => e.Cancel = ExitRequested = e.CloseReason == CloseReason.ApplicationExitCall;
+                guard.Show();
                 ui = SynchronizationContext.Current;
                 ready.Set();
-                while (true)
-                {
-                    Application.Run();
-                }
+                Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -148,7 +152,7 @@ namespace SoundDetector.Tests
         public string Answer(string button = null, Action<Form> choose = null)
         {
             Form window = null;
-            WaitFor(() => (window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible)) != null);
+            WaitFor(() => (window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f != guard && f.Visible)) != null);
             return Run(() =>
             {
                 // Mono's message box draws its text itself and keeps it in msgbox_text.

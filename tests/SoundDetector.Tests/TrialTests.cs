@@ -34,7 +34,7 @@ namespace SoundDetector.Tests
             using (var host = new FormHost(Days(-8, -1), waitForSettings: false))
             {
                 host.Answer("No");
-                host.WaitFor(() => host.Form.IsDisposed);
+                host.WaitFor(() => host.Form.IsDisposed && FormHost.ExitRequested);
             }
         }
     }
