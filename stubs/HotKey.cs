@@ -51,7 +51,7 @@ namespace SoundDetector
             KeyModifiers modifiers = ((held & Keys.Alt) != 0 ? KeyModifiers.Alt : 0)
                 | ((held & Keys.Control) != 0 ? KeyModifiers.Control : 0)
                 | ((held & Keys.Shift) != 0 ? KeyModifiers.Shift : 0);
-            foreach (var chord in new List<KeyValuePair<Tuple<IntPtr, int>, Tuple<KeyModifiers, Keys>>>(chords))
+            foreach (var chord in chords)
             {
                 Control target = Control.FromHandle(chord.Key.Item1);
                 if (chord.Value.Item1 == modifiers && chord.Value.Item2 == key && target != null)
