@@ -13,7 +13,6 @@ namespace NAudio.Wave
         private readonly string source = Environment.GetEnvironmentVariable("LOOPBACK_WAV");
         private readonly SynchronizationContext context = SynchronizationContext.Current;
         private volatile bool recording;
-        private Thread thread;
 
         public WasapiLoopbackCapture()
         {
@@ -36,8 +35,7 @@ namespace NAudio.Wave
         public void StartRecording()
         {
             recording = true;
-            thread = new Thread(Play) { IsBackground = true };
-            thread.Start();
+            new Thread(Play) { IsBackground = true }.Start();
         }
 
         public void StopRecording()

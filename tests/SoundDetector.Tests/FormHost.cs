@@ -71,6 +71,15 @@ namespace SoundDetector.Tests
             return path;
         }
 
+        /// <summary>Start, then Stop after the given time, as a user presses them; waits for the file.</summary>
+        public void Record(int milliseconds)
+        {
+            Click("button1_Click");
+            Thread.Sleep(milliseconds);
+            Click("button2_Click");
+            WaitFor(() => Saved().Length == 1);
+        }
+
         /// <summary>The recordings saved in the output folder so far.</summary>
         public string[] Saved() => Directory.GetFiles(Output).Where(f => !Path.GetFileName(f).StartsWith("tmp")).OrderBy(f => f).ToArray();
 

@@ -16,10 +16,7 @@ namespace SoundDetector.Tests
             {
                 host.PlaySound((1, 0), (1, 0.5f), (5, 0));
                 host.Run(() => { host.Control<RadioButton>("rdWAV").Checked = true; host.Control<CheckBox>("chkAutoStart").Checked = true; });
-                host.Click("button1_Click");
-                Thread.Sleep(3000);
-                host.Click("button2_Click");
-                host.WaitFor(() => host.Saved().Length == 1);
+                host.Record(3000);
                 Assert.InRange(FormHost.Seconds(host.Saved()[0]), 0.9, 1.1);
             }
         }

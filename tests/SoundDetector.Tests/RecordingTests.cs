@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using NAudio.Wave;
 using Xunit;
@@ -30,14 +29,6 @@ namespace SoundDetector.Tests
             return frames;
         }
 
-        private static void Record(FormHost host, int milliseconds)
-        {
-            host.Click("button1_Click");
-            Thread.Sleep(milliseconds);
-            host.Click("button2_Click");
-            host.WaitFor(() => host.Saved().Length == 1);
-        }
-
         [Fact]
         public void Mp3IsSavedAtTheChosenBitrateAndRate()
         {
@@ -46,7 +37,7 @@ namespace SoundDetector.Tests
                 host.PlaySound((3, 0.5f));
                 Assert.Equal(new[] { "8000", "12000", "16000", "24000", "32000", "44100", "48000" }, host.Run(() => host.Control<ComboBox>("cmbRate").Items.Cast<string>().ToArray()));
                 host.Run(() => { host.Control<ComboBox>("cmbBitrate").Text = "64"; host.Control<ComboBox>("cmbRate").Text = "12000"; });
-                Record(host, 1500);
+                host.Record(1500);
                 string mp3 = host.Saved()[0];
                 Assert.Matches(@"\d{8}-\d{6}\.mp3$", mp3);
                 Assert.Equal(Directory.GetFiles(host.Output), new[] { mp3 });
@@ -65,7 +56,7 @@ namespace SoundDetector.Tests
             {
                 string source = host.PlaySound((3, 0.5f));
                 host.Run(() => host.Control<RadioButton>("rdWAV").Checked = true);
-                Record(host, 1000);
+                host.Record(1000);
                 using (var saved = new AudioFileReader(host.Saved()[0]))
                 using (var played = new AudioFileReader(source))
                 {
