@@ -1490,7 +1490,7 @@ namespace SoundDetector
                     HotKey.UnregisterHotKey(this.Handle, 101);
                     HotKey.UnregisterHotKey(this.Handle, 102);
                 }
-                if (MessageBox.Show(this, lan[28] + "\r\n" + lan[29], lan[2], MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(this, lan[28] + "\r\n" + lan[29], lan[23], MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     frmReg f = new frmReg();
                     f.ShowDialog(this);

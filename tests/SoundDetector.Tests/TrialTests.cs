@@ -25,7 +25,7 @@ namespace SoundDetector.Tests
             }
             using (var host = new FormHost(Days(-1, 3, "WRONG-CODE"), waitForSettings: false))
             {
-                Assert.Contains("|This is a trial version.\r\nDo you want to upgrade now?|Yes|No", host.Answer("Yes"));
+                Assert.Equal("Upgrade Now|This is a trial version.\r\nDo you want to upgrade now?|Yes|No", host.Answer("Yes"));
                 Assert.StartsWith("Upgrade Now|", host.Answer());
                 Assert.True(host.Run(() => host.Control<Label>("lblUpgrade").Visible));
                 Assert.Equal("AutoAudioRecorder", host.Run(() => host.Form.Text));
