@@ -523,7 +523,9 @@ namespace SoundDetector
                     waveDraw = new WaveFileWriter(tmpWaveFile, CaptureInstance.WaveFormat);
                     waveDraw.Write(a.Buffer, 0, a.BytesRecorded);
                     waveDraw.Close();
-                    drawWave();
+                    // Buffers arrive on the capture thread; drawWave touches controls and myImage,
+                    // so it runs on the form's thread, and waits so isSilent below is this buffer's.
+                    this.Invoke(new MethodInvoker(drawWave));
                 }
                 catch
                 {

@@ -1,7 +1,8 @@
 // Stand-in for NAudio's WasapiLoopbackCapture (WASAPI is Windows COM, which Mono can't create).
 // The output device plays the WAV file named by the environment variable LOOPBACK_WAV, then
 // silence; with none set it plays only silence. Every 100 ms of real time the next 100 ms of
-// sound arrives as 32-bit float, raised through the creating thread's SynchronizationContext.
+// sound arrives as 32-bit float on the capture thread, as the device's does; RecordingStopped is
+// raised through the creating thread's SynchronizationContext.
 using System;
 using System.Diagnostics;
 using System.Threading;
@@ -59,21 +60,16 @@ namespace NAudio.Wave
                 Array.Clear(samples, read, samples.Length - read);
                 byte[] buffer = new byte[samples.Length * 4];
                 Buffer.BlockCopy(samples, 0, buffer, 0, buffer.Length);
-                Raise(() => DataAvailable?.Invoke(this, new WaveInEventArgs(buffer, buffer.Length)));
+                DataAvailable?.Invoke(this, new WaveInEventArgs(buffer, buffer.Length));
             }
             reader?.Dispose();
-            Raise(() => RecordingStopped?.Invoke(this, new StoppedEventArgs()));
-        }
-
-        private void Raise(Action action)
-        {
             if (context == null)
             {
-                action();
+                RecordingStopped?.Invoke(this, new StoppedEventArgs());
             }
             else
             {
-                context.Post(state => action(), null);
+                context.Post(state => RecordingStopped?.Invoke(this, new StoppedEventArgs()), null);
             }
         }
 

@@ -96,6 +96,8 @@ namespace SoundDetector.Tests
             {
                 return;
             }
+            // As .NET does under a debugger: a control touched off its own thread throws.
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
