@@ -36,16 +36,17 @@ namespace SoundDetector
         private WasapiLoopbackCapture CaptureInstance;
         private WaveFileWriter waveDraw;
         //                                          For Shortcuts
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern IntPtr ExtractIconEx(string file, int index, out IntPtr largeIcon, out IntPtr smallIcon, uint flags);
+        [DllImport("shell32.dll", CharSet = CharSet.Auto)]
+        private static extern IntPtr ExtractIconEx(string file, int index, out IntPtr largeIcon, out IntPtr smallIcon, uint iconCount);
         private static Icon ExtractIconFromFile(string filePath, int index)
         {
             IntPtr largeIcon;
             IntPtr smallIcon;
-            ExtractIconEx(filePath, index, out largeIcon, out smallIcon, LR_LOADFROMFILE);
+            ExtractIconEx(filePath, index, out largeIcon, out smallIcon, 1);
             try
             {
-                return Icon.FromHandle(largeIcon);
+                // A copy that owns its own handle, since both handles are destroyed below.
+                return (Icon)Icon.FromHandle(largeIcon).Clone();
             }
             finally
             {

@@ -272,6 +272,7 @@ namespace SoundDetector
                     counter++;
                 }
                 reader.Close();
+                System.IO.File.Delete(tmpfile);
 
 
                 label1.Text = lan[0];
@@ -590,6 +591,7 @@ namespace SoundDetector
                 RecordedAudioWriterWAV.Close();
             }
             catch { }
+            CaptureInstance.Dispose();
             waveDraw.Close();
             button3_Click(this, null);
             #region Copy TempRecording to Output folder
@@ -700,10 +702,11 @@ namespace SoundDetector
         /// </summary>
         private void drawWave()
         {
+            AudioFileReader AFR = null;
             try
             {
                 g.Clear(Color.Black);
-                AudioFileReader AFR = new AudioFileReader(tmpWaveFile);
+                AFR = new AudioFileReader(tmpWaveFile);
                 // AudioFileReader delivers 32-bit float, so the divisor is the bytes per frame.
                 // Example: stereo float is 2 * 32 / 8 = 8 bytes, so 7680 bytes give 960 frames.
                 long nFrames = AFR.Length / (AFR.WaveFormat.Channels * AFR.WaveFormat.BitsPerSample / 8);
@@ -760,6 +763,7 @@ namespace SoundDetector
                     Pen p = new Pen(waveColor);
                     p.Width = 3;
                     g.DrawLine(p, point1, point2);
+                    p.Dispose();
                     if (max > magnitude)
                     {
                         magnitude = max;
@@ -789,6 +793,10 @@ namespace SoundDetector
             }
             catch
             {
+                if (AFR != null)
+                {
+                    AFR.Close();
+                }
                 try
                 {
                     System.IO.File.Delete(tmpWaveFile);
@@ -826,11 +834,12 @@ namespace SoundDetector
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             trackBar1.Value = Convert.ToInt32(sessions[comboBox1.SelectedIndex].SimpleAudioVolume.Volume * 100);
-            System.Diagnostics.Process process = System.Diagnostics.Process.GetProcessById(Convert.ToInt32(comboBox1.SelectedItem.ToString()));
             try
             {
+                // The lookup throws for a process that has exited since the list was built;
                 // MainModule and icon extraction can throw for processes this one cannot inspect.
                 // The label and icon are then cleared.
+                System.Diagnostics.Process process = System.Diagnostics.Process.GetProcessById(Convert.ToInt32(comboBox1.SelectedItem.ToString()));
                 string processPath = process.MainModule.FileName;
                 label1.Text = processPath;
                 Icon program_icon = Icon.ExtractAssociatedIcon(processPath);
@@ -969,12 +978,12 @@ namespace SoundDetector
 
         private void lblLan_MouseLeave(object sender, EventArgs e)
         {
-            lblLan.BackColor = Color.FromArgb(255, 64, 64, 64);
+            lblLan.BackColor = Color.FromArgb(255, 56, 56, 56);
         }
 
         /// <summary>
-        /// MouseMove over the form or panel acts as the hover reset, since lblLan's leave handler
-        /// keeps the hover colour and lblBrowse has no leave handler.
+        /// MouseMove over the form or panel acts as the hover reset, since lblBrowse has no leave
+        /// handler.
         /// </summary>
         private void panel1_MouseMove(object sender, MouseEventArgs e)
         {

@@ -112,12 +112,16 @@ namespace SoundDetector.Tests
                     Assert.Equal(2, host.Run(() => sessions.Items.Count));
                     host.Run(() => sessions.SelectedIndex = 1);
                     Assert.Equal(60, host.Run(() => slider.Value));
+                    sleepers[0].Kill();
+                    sleepers[0].WaitForExit();
+                    host.Run(() => sessions.SelectedIndex = 0);
+                    Assert.Equal("", host.Run(() => host.Control<Label>("label1").Text));
                 }
             }
             finally
             {
                 Environment.SetEnvironmentVariable("AUDIO_SESSION_PIDS", null);
-                Array.ForEach(sleepers, sleeper => sleeper.Kill());
+                Array.ForEach(sleepers, sleeper => { if (!sleeper.HasExited) sleeper.Kill(); });
             }
         }
     }
