@@ -191,75 +191,75 @@ namespace SoundDetector
                 if (l == "sk") { skItem.Checked = true; }
                 // A code with no case below keeps the English text. No menu item is checked in
                 // that case.
-                byte[] bDllData = Properties.Resources.en;
+                byte[] languageData = Properties.Resources.en;
                 switch (curLan)
                 {
                     case "sk":
-                        bDllData = Properties.Resources.sk;
+                        languageData = Properties.Resources.sk;
                         break;
                     case "cz":
-                        bDllData = Properties.Resources.cz;
+                        languageData = Properties.Resources.cz;
                         break;
                     case "tr":
-                        bDllData = Properties.Resources.tr;
+                        languageData = Properties.Resources.tr;
                         break;
                     case "cn":
-                        bDllData = Properties.Resources.cn;
+                        languageData = Properties.Resources.cn;
                         break;
                     case "de":
-                        bDllData = Properties.Resources.de;
+                        languageData = Properties.Resources.de;
                         break;
                     case "el":
-                        bDllData = Properties.Resources.el;
+                        languageData = Properties.Resources.el;
                         break;
                     case "fr":
-                        bDllData = Properties.Resources.fr;
+                        languageData = Properties.Resources.fr;
                         break;
                     case "jp":
-                        bDllData = Properties.Resources.jp;
+                        languageData = Properties.Resources.jp;
                         break;
                     case "ko":
-                        bDllData = Properties.Resources.ko;
+                        languageData = Properties.Resources.ko;
                         break;
                     case "nl":
-                        bDllData = Properties.Resources.nl;
+                        languageData = Properties.Resources.nl;
                         break;
                     case "pt":
-                        bDllData = Properties.Resources.pt;
+                        languageData = Properties.Resources.pt;
                         break;
                     case "pl":
-                        bDllData = Properties.Resources.pl;
+                        languageData = Properties.Resources.pl;
                         break;
                     case "sp":
-                        bDllData = Properties.Resources.sp;
+                        languageData = Properties.Resources.sp;
                         break;
                     case "it":
-                        bDllData = Properties.Resources.it;
+                        languageData = Properties.Resources.it;
                         break;
                     case "zh":
-                        bDllData = Properties.Resources.zh;
+                        languageData = Properties.Resources.zh;
                         break;
                     case "en":
-                        bDllData = Properties.Resources.en;
+                        languageData = Properties.Resources.en;
                         break;
                     case "dk":
-                        bDllData = Properties.Resources.dk;
+                        languageData = Properties.Resources.dk;
                         break;
                     case "ru":
-                        bDllData = Properties.Resources.ru;
+                        languageData = Properties.Resources.ru;
                         break;
                     case "hu":
-                        bDllData = Properties.Resources.hu;
+                        languageData = Properties.Resources.hu;
                         break;
                     case "id":
-                        bDllData = Properties.Resources.id;
+                        languageData = Properties.Resources.id;
                         break;
                 }
                 // Each line of the resource becomes lan[i] in order. The indices used below, up to
                 // 29, must match the line order of every language resource.
                 string tmpfile = System.IO.Path.GetTempFileName();
                 FileStream fs = new FileStream(tmpfile, FileMode.Create);
-                fs.Write(bDllData, 0, bDllData.Length);
+                fs.Write(languageData, 0, languageData.Length);
                 fs.Close();
 
                 StreamReader reader = System.IO.File.OpenText(tmpfile);
@@ -714,10 +714,10 @@ namespace SoundDetector
                 // A single capture buffer is far shorter than 48000 frames, so this stays at 40
                 // samples per column. Samples are interleaved, so for stereo a column covers 20
                 // frames.
-                int fftFrameSize = (int)Math.Max(40, (long)(nFrames / 48000));
-                int red = 42;
-                int redFactor = 42;
-                float[] audioVal = new float[fftFrameSize];
+                int samplesPerColumn = (int)Math.Max(40, (long)(nFrames / 48000));
+                int centerY = 42;
+                int scaleY = 42;
+                float[] audioVal = new float[samplesPerColumn];
                 int count;
                 int ind = 0;
                 float magnitude = 0;
@@ -744,9 +744,9 @@ namespace SoundDetector
                     colorDirection = true;
                 }
                 waveColor = Color.FromArgb(255, r, green, 251);
-                // A trailing block shorter than fftFrameSize is not drawn, because the loop stops
+                // A trailing block shorter than samplesPerColumn is not drawn, because the loop stops
                 // on the first short read.
-                while ((count = AFR.Read(audioVal, 0, fftFrameSize)) == fftFrameSize)
+                while ((count = AFR.Read(audioVal, 0, samplesPerColumn)) == samplesPerColumn)
                 {
                     for (int i = 0; i < count; i++)
                         max = Math.Max(Math.Abs(audioVal[i]), max);
@@ -754,11 +754,11 @@ namespace SoundDetector
                     Point point2 = new Point();
                     point1.X = ind;
                     point2.X = ind;
-                    // Each column is a vertical line centred on y = red and scaled by redFactor.
+                    // Each column is a vertical line centred on y = centerY and scaled by scaleY.
                     // Example: a peak of 0.5 spans y 63 down to 21, inside the 84-pixel height set
                     // below.
-                    point1.Y = (int)(red + (max * redFactor));
-                    point2.Y = (int)(red - (max * redFactor));
+                    point1.Y = (int)(centerY + (max * scaleY));
+                    point2.Y = (int)(centerY - (max * scaleY));
 
                     Pen p = new Pen(waveColor);
                     p.Width = 3;
@@ -773,7 +773,7 @@ namespace SoundDetector
                     // between bars.
                     ind+=5;
                 }
-                picWave.Height = red * 2;
+                picWave.Height = centerY * 2;
                 lblInfo.Text = lan[14] + "\n(" + lan[16] + " " + magnitude.ToString("F7") + ")";
                 // magnitude is the largest absolute sample in this buffer. With the default
                 // silenceVol of 0, only exact digital silence counts as silent.
