@@ -481,7 +481,6 @@ namespace SoundDetector
             {
                 tmpRecordingFile = txtOutput.Text + "\\tmprecording" + DateTime.Now.ToString("yyyyMMdd-hhmmss") + ".mp3";
             }
-            string TempRecordingFile = tmpRecordingFile;
             allDisabled();
             if (chkAutoStop.Checked == true)
             {
@@ -503,11 +502,11 @@ namespace SoundDetector
             lameConfig.OutputSampleRate = Convert.ToInt32(cmbRate.Text);
             if (rdMP3.Checked == true)
             {
-                RecordedAudioWriterMP3 = new NAudio.Lame.LameMP3FileWriter(TempRecordingFile, CaptureInstance.WaveFormat, lameConfig);
+                RecordedAudioWriterMP3 = new NAudio.Lame.LameMP3FileWriter(tmpRecordingFile, CaptureInstance.WaveFormat, lameConfig);
             }
             else
             {
-                RecordedAudioWriterWAV = new NAudio.Wave.WaveFileWriter(TempRecordingFile, CaptureInstance.WaveFormat);
+                RecordedAudioWriterWAV = new NAudio.Wave.WaveFileWriter(tmpRecordingFile, CaptureInstance.WaveFormat);
             }
 
 
@@ -714,7 +713,7 @@ namespace SoundDetector
                 // A single capture buffer is far shorter than 48000 frames, so this stays at 40
                 // samples per column. Samples are interleaved, so for stereo a column covers 20
                 // frames.
-                int samplesPerColumn = (int)Math.Max(40, (long)(nFrames / 48000));
+                int samplesPerColumn = (int)Math.Max(40, nFrames / 48000);
                 int centerY = 42;
                 int scaleY = 42;
                 float[] audioVal = new float[samplesPerColumn];
